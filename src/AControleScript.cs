@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class AControleScript : MonoBehaviour
+{
+	public Transform car;
+	public AControleScript()
+	{
+	}
+	public virtual void Start()
+	{
+	}
+	/// <summary>
+	/// Input.GetKey is true on every frame the key is held, so holding R keeps raising the car by 1
+	/// unit per frame.
+	/// </summary>
+	public virtual void  Update()
+	{
+		if (Input.GetKey("r"))
+		{
+			int resetAngle = 0;
+			Quaternion rotation = car.rotation;
+			rotation.z = resetAngle;
+			car.rotation = rotation;
+			float raisedY = car.position.y + 1;
+			Vector3 position = car.position;
+			position.y = raisedY;
+			car.position = position;
+		}
+		// The cursor is shown again before loading the menu because the levels hide it when they
+		// start.
+		if (Input.GetKey("escape"))
+		{
+			Screen.showCursor = true;
+			Application.LoadLevel("mainMenu");
+		}
+	}
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class LevelTaxi3checkpoint8 : MonoBehaviour
+{
+public Transform check9;
+public Transform check8;
+		 /// <summary>
+		 /// Shows checkpoint 9 and hides 8, continuing the drop-off route.
+		 /// </summary>
+		 void OnTriggerEnter (Collider other){ if(other.gameObject.tag == "Player") {
+		check9.active = true;
+		check8.active = false;
+		}
+
+	}
+}
