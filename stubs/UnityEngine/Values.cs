@@ -1,0 +1,112 @@
+// A stand-in for the engine's UnityEngine assembly, not the engine: the value types that the scripts use.
+using System;
+
+namespace UnityEngine
+{
+	public struct Vector2
+	{
+		public float x;
+		public float y;
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+	}
+
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+		public float magnitude
+		{
+			get { return (float)Math.Sqrt(x * x + y * y + z * z); }
+		}
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+		public static Vector3 operator -(Vector3 a)
+		{
+			return new Vector3(-a.x, -a.y, -a.z);
+		}
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+		public override string ToString()
+		{
+			return "(" + x + ", " + y + ", " + z + ")";
+		}
+	}
+
+	public struct Quaternion
+	{
+		public float x;
+		public float y;
+		public float z;
+		public float w;
+		public Quaternion(float x, float y, float z, float w)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+			this.w = w;
+		}
+	}
+
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+		public static Color red { get { return new Color(1F, 0F, 0F, 1F); } }
+		public static Color green { get { return new Color(0F, 1F, 0F, 1F); } }
+		public static Color blue { get { return new Color(0F, 0F, 1F, 1F); } }
+		public static Color white { get { return new Color(1F, 1F, 1F, 1F); } }
+	}
+
+	public struct Rect
+	{
+		public float x;
+		public float y;
+		public float width;
+		public float height;
+		public Rect(float x, float y, float width, float height)
+		{
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
+	}
+
+	public struct RaycastHit
+	{
+		public Vector3 point;
+	}
+
+	public struct WheelFrictionCurve
+	{
+		public float stiffness;
+	}
+}
