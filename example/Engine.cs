@@ -63,6 +63,27 @@ public static class Engine
 		return car;
 	}
 
+	/// <summary>
+	/// A button of the level select for the named level, with each state's material.
+	/// </summary>
+	public static levelMenuScript1 LevelButton(string level)
+	{
+		levelMenuScript1 button = Button<levelMenuScript1>();
+		button.button = button.transform;
+		button.level = level;
+		button.locked = new Material();
+		button.reached = new Material();
+		button.unlocked = new Material();
+		button.bLocked = new Material();
+		button.bReached = new Material();
+		button.bUnlocked = new Material();
+		button.img1 = new Material();
+		button.cam = new GameObject().transform;
+		button.load = Add<GUIText>();
+		button.mD = Add<GUIText>();
+		return button;
+	}
+
 	private static WheelCollider Wheel()
 	{
 		WheelCollider wheel = new GameObject().AddComponent<WheelCollider>();

@@ -79,14 +79,7 @@ Console.WriteLine("Next level clicked: loads " + Application.loadedLevelName);
 levelMenuScript1 LevelSelect()
 {
 	Engine.LoadScene();
-	levelMenuScript1 button = Engine.Button<levelMenuScript1>();
-	button.button = button.transform;
-	button.level = "levelTaxi1";
-	button.locked = new Material();
-	button.reached = new Material();
-	button.unlocked = new Material();
-	button.load = Engine.Add<GUIText>();
-	button.mD = Engine.Add<GUIText>();
+	levelMenuScript1 button = Engine.LevelButton("levelTaxi1");
 	Engine.Frame();
 	return button;
 }
