@@ -143,12 +143,14 @@ public static class Engine
 	}
 
 	/// <summary>
-	/// One frame of the given length: Start where not yet sent, FixedUpdate, Update, the coroutines
-	/// whose wait is over, then OnGUI. The keys that went down are down for this frame only.
+	/// One frame, the given time after the last: Start where not yet sent, FixedUpdate, Update, the
+	/// coroutines started before this frame whose wait is over, then OnGUI. The keys that went down are down for this frame only.
 	/// </summary>
 	public static void Frame(float seconds = 0.02F)
 	{
 		Time.deltaTime = seconds;
+		var waiting = coroutines.ToArray();
+		coroutines.Clear();
 		foreach (GameObject gameObject in scene.ToArray())
 		{
 			foreach (MonoBehaviour script in gameObject.GetComponents<MonoBehaviour>())
@@ -161,8 +163,6 @@ public static class Engine
 		}
 		Broadcast("FixedUpdate");
 		Broadcast("Update");
-		var waiting = coroutines.ToArray();
-		coroutines.Clear();
 		foreach (var (routine, wait) in waiting)
 		{
 			if (wait - seconds > 0)

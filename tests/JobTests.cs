@@ -29,6 +29,14 @@ public abstract class SceneTest
 		car.wheelFL.rpm = car.wheelFR.rpm = car.wheelRL.rpm = car.wheelRR.rpm = rpm;
 	}
 
+	protected static freeLevelScript FreeRideButton()
+	{
+		freeLevelScript button = Engine.Button<freeLevelScript>();
+		(button.button, button.cam1, button.mD, button.load) = (button.transform, new GameObject().transform, Engine.Add<GUIText>(), Engine.Add<GUIText>());
+		(button.locked, button.unlocked, button.img) = (new Material(), new Material(), new Material());
+		return button;
+	}
+
 	protected static (int level, int checks, int pickup, int pay)[] TaxiLevels = { (1, 6, 3, 15), (2, 6, 2, 20), (3, 10, 6, 25), (4, 13, 6, 30) };
 
 	/// <summary>
@@ -243,9 +251,7 @@ public class JobTests : SceneTest
 	public void FreeRideUnlock()
 	{
 		PlayerPrefs.SetInt("money", 250);
-		freeLevelScript button = Engine.Button<freeLevelScript>();
-		(button.button, button.cam1, button.mD, button.load) = (button.transform, new GameObject().transform, Engine.Add<GUIText>(), Engine.Add<GUIText>());
-		(button.locked, button.unlocked) = (new Material(), new Material());
+		freeLevelScript button = FreeRideButton();
 		Engine.Frame();
 		Assert.Same(button.locked, button.renderer.material);
 		Engine.Send(button.gameObject, "OnMouseUp");
@@ -314,8 +320,10 @@ public class JobTests : SceneTest
 		(rally.dTime, rally.menu, rally.target, rally.level) = (Engine.Add<GUIText>(), Engine.Add<GUIText>(), 60, "levelRally1");
 		Engine.Frame(1F);
 		Assert.False(rally.menu.active);
-		Engine.Frame(1F);
-		Engine.Frame(1F);
+		for (int second = 1; second <= 3; second++)
+		{
+			Engine.Frame(1F);
+		}
 		Assert.Equal("3 / 60 sekúnd", rally.dTime.text);
 		Screen.showCursor = false;
 		Engine.Touch(rally.gameObject, Engine.Car().gameObject.GetComponent<Collider>());
