@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class Engine
 {
-	public static readonly List<GameObject> scene = new List<GameObject>();
+	private static readonly List<GameObject> scene = new List<GameObject>();
 	private static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 	private static readonly List<(IEnumerator routine, float wait)> coroutines = new List<(IEnumerator, float)>();
 
