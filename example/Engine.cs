@@ -64,6 +64,14 @@ public static class Engine
 	}
 
 	/// <summary>
+	/// The wheels turning at the given rpm, in place of the physics.
+	/// </summary>
+	public static void SetRpm(CarControleScript car, float rpm)
+	{
+		car.wheelFL.rpm = car.wheelFR.rpm = car.wheelRL.rpm = car.wheelRR.rpm = rpm;
+	}
+
+	/// <summary>
 	/// A button of the level select for the named level, with each state's material.
 	/// </summary>
 	public static levelMenuScript1 LevelButton(string level)

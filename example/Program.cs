@@ -54,7 +54,7 @@ check3.wheelRL = check6.wheelRL = car.wheelRL;
 Engine.Frame();
 Console.WriteLine("Taxi level 1: " + quest.text + " (cursor shown: " + Screen.showCursor + ", menu shown: " + menu.active + ")");
 Input.axes["Vertical"] = 1F;
-SetRpm(200F);
+Engine.SetRpm(car, 200F);
 Engine.Frame();
 Engine.Frame();
 Console.WriteLine("Driving: " + car.speed.text + ", gear " + car.gear.text);
@@ -64,7 +64,7 @@ for (int i = 0; i < checks.Length; i++)
 {
 	bool stop = i == 2 || i == 5;
 	Input.axes["Vertical"] = stop ? 0F : 1F;
-	SetRpm(stop ? 0F : 200F);
+	Engine.SetRpm(car, stop ? 0F : 200F);
 	Engine.Frame();
 	Engine.Touch(checks[i].gameObject, player);
 	Console.WriteLine("Checkpoint " + (i + 1) + (stop ? " (stopped, " + car.speed.text + ")" : "") + ": " + quest.text);
@@ -88,9 +88,4 @@ string State(levelMenuScript1 button)
 {
 	Material material = button.button.renderer.material;
 	return material == button.locked ? "locked" : material == button.reached ? "reached" : material == button.unlocked ? "unlocked" : "unknown";
-}
-
-void SetRpm(float rpm)
-{
-	car.wheelFL.rpm = car.wheelFR.rpm = car.wheelRL.rpm = car.wheelRR.rpm = rpm;
 }

@@ -24,11 +24,6 @@ public abstract class SceneTest
 		Screen.showCursor = true;
 	}
 
-	protected static void SetRpm(CarControleScript car, float rpm)
-	{
-		car.wheelFL.rpm = car.wheelFR.rpm = car.wheelRL.rpm = car.wheelRR.rpm = rpm;
-	}
-
 	protected static freeLevelScript FreeRideButton()
 	{
 		freeLevelScript button = Engine.Button<freeLevelScript>();
@@ -103,7 +98,7 @@ public class JobTests : SceneTest
 	public void Dashboard()
 	{
 		CarControleScript car = Engine.Car();
-		SetRpm(car, 100F);
+		Engine.SetRpm(car, 100F);
 		Input.axes["Vertical"] = 1F;
 		Engine.Frame();
 		Assert.Equal("14 KM/H", car.speed.text);
@@ -113,7 +108,7 @@ public class JobTests : SceneTest
 		Assert.Equal(12F, car.wheelRLTrans.localEulerAngles.x, 3);
 		Assert.Equal(0.4F, car.wheelRLTrans.position.y, 3);
 		Assert.Equal(14F / 150F * 180F, GUI.drawn[1].angle, 3);
-		SetRpm(car, 0F);
+		Engine.SetRpm(car, 0F);
 		Input.keysDown.Add("p");
 		Engine.Frame();
 		Assert.Equal("P", car.gear.text);

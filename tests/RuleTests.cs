@@ -12,11 +12,11 @@ public class RuleTests : SceneTest
 		Input.axes["Vertical"] = 1F;
 		foreach (var (rpm, torque) in new[] { (1035F, 1F), (1042F, 0F), (-340F, 1F), (-348F, 0F) })
 		{
-			SetRpm(car, rpm);
+			Engine.SetRpm(car, rpm);
 			Engine.Frame();
 			Assert.Equal(torque, car.wheelRL.motorTorque);
 		}
-		SetRpm(car, 0F);
+		Engine.SetRpm(car, 0F);
 		Input.buttons.Add("Jump");
 		car.rigidbody.velocity = new Vector3(0F, 0F, 1F);
 		Engine.Frame();
@@ -39,7 +39,7 @@ public class RuleTests : SceneTest
 			(100F, 0F, true, "N", car.brakeLightMaterial), (-100F, 0F, true, "N", car.brakeLightMaterial),
 			(3F, 0F, true, "N", car.idleLightMaterial), (0F, 0F, false, "N", car.idleLightMaterial) })
 		{
-			SetRpm(car, rpm);
+			Engine.SetRpm(car, rpm);
 			Input.axes["Vertical"] = vertical;
 			Input.buttons.Clear();
 			if (jump)
@@ -65,7 +65,7 @@ public class RuleTests : SceneTest
 		CarControleScript car = Engine.Car();
 		foreach (var (rpm, angle) in new[] { (0F, 0F), (1200F, 180F), (-500F, 86.4F) })
 		{
-			SetRpm(car, rpm);
+			Engine.SetRpm(car, rpm);
 			Engine.Frame();
 			Assert.Equal(0F, GUI.drawn[0].angle);
 			Assert.Equal(angle, GUI.drawn[1].angle, 3);
@@ -207,10 +207,10 @@ public class RuleTests : SceneTest
 			Collider player = car.gameObject.GetComponent<Collider>();
 			for (int i = 1; i <= count; i++)
 			{
-				SetRpm(car, i == pickup || i == count ? 10F : 0F);
+				Engine.SetRpm(car, i == pickup || i == count ? 10F : 0F);
 				Engine.Touch(checks[i].gameObject, player);
 				Assert.Equal(i == pickup || i == count, checks[i].active);
-				SetRpm(car, 0F);
+				Engine.SetRpm(car, 0F);
 				Engine.Touch(checks[i].gameObject, player);
 			}
 			Assert.Equal(pay, PlayerPrefs.GetInt("money"));
