@@ -19,9 +19,9 @@ public class AControleScript : MonoBehaviour
 		if (Input.GetKey("r"))
 		{
 			int resetAngle = 0;
-			Quaternion rotation = car.rotation;
+			Vector3 rotation = car.eulerAngles;
 			rotation.z = resetAngle;
-			car.rotation = rotation;
+			car.eulerAngles = rotation;
 			float raisedY = car.position.y + 1;
 			Vector3 position = car.position;
 			position.y = raisedY;

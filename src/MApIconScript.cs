@@ -19,17 +19,16 @@ public class MApIconScript : MonoBehaviour
     iconPos = icon.position;
     iconPos.z = car.position.z;
     icon.position = iconPos;
-    Quaternion iconRot = icon.rotation;
-    // Only the raw quaternion y component is copied, with x and z zeroed. The result is not
-    // normalized, so it only approximates the car's heading.
-    iconRot.y = car.rotation.y;
-    icon.rotation = iconRot;
-    iconRot = icon.rotation;
+    Vector3 iconRot = icon.eulerAngles;
+    // The icon takes the car's heading, with no pitch or roll.
+    iconRot.y = car.eulerAngles.y;
+    icon.eulerAngles = iconRot;
+    iconRot = icon.eulerAngles;
     iconRot.x = 0;
-    icon.rotation = iconRot;
-    iconRot = icon.rotation;
+    icon.eulerAngles = iconRot;
+    iconRot = icon.eulerAngles;
     iconRot.z = 0;
-    icon.rotation = iconRot;
+    icon.eulerAngles = iconRot;
     float carO = car.position.y + plus;
     iconPos = icon.position;
     iconPos.y = carO;

@@ -45,9 +45,9 @@ public class levelMenuScript1 : MonoBehaviour
 				Taxi3 = PlayerPrefs.GetInt("levelTaxi3");
 				Taxi4 = PlayerPrefs.GetInt("levelTaxi4");
 				bonus = PlayerPrefs.GetInt(level);
-				// Any one taxi level at state 1 opens the bonus level for free, unless the bonus
+				// All four taxi levels at state 1 open the bonus level for free, unless the bonus
 				// is already reached.
-				if(Taxi1==1 || Taxi2==1 || Taxi3==1 || Taxi4==1)
+				if(Taxi1==1 && Taxi2==1 && Taxi3==1 && Taxi4==1)
 				{
 					Taxi = PlayerPrefs.GetInt(level);
 					if(Taxi==1){}

@@ -32,6 +32,14 @@ public abstract class SceneTest
 		return button;
 	}
 
+	/// <summary>
+	/// 1 where both are the same rotation as unit quaternions, less where they differ.
+	/// </summary>
+	protected static float Alignment(Quaternion a, Quaternion b)
+	{
+		return Math.Abs(a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w);
+	}
+
 	protected static (int level, int checks, int pickup, int pay)[] TaxiLevels = { (1, 6, 3, 15), (2, 6, 2, 20), (3, 10, 6, 25), (4, 13, 6, 30) };
 
 	/// <summary>
@@ -119,13 +127,12 @@ public class JobTests : SceneTest
 	public void ResetTheCarOrLeaveTheLevel()
 	{
 		CarControleScript car = Engine.Car();
-		car.transform.rotation = new Quaternion(0F, 0.2F, 0.3F, 0.9F);
+		car.transform.eulerAngles = new Vector3(0F, 30F, 180F);
 		car.transform.position = new Vector3(1F, 2F, 3F);
 		Input.keys.Add("r");
 		Engine.Frame();
 		Engine.Frame();
-		Assert.Equal(0F, car.transform.rotation.z);
-		Assert.Equal(0.2F, car.transform.rotation.y);
+		Assert.Equal(1F, Alignment(Quaternion.Euler(0F, 30F, 0F), car.transform.rotation), 4);
 		Assert.Equal(4F, car.transform.position.y);
 		Screen.showCursor = false;
 		Input.keys.Add("escape");
@@ -163,10 +170,10 @@ public class JobTests : SceneTest
 		map.car = new GameObject().transform;
 		map.icon = new GameObject().transform;
 		map.car.position = new Vector3(5F, 2F, 7F);
-		map.car.rotation = new Quaternion(0.1F, 0.5F, 0.2F, 0.8F);
+		map.car.eulerAngles = new Vector3(10F, 60F, 180F);
 		Engine.Frame();
 		Assert.Equal(new Vector3(5F, 32F, 7F), map.icon.position);
-		Assert.Equal(new Quaternion(0F, 0.5F, 0F, 1F), map.icon.rotation);
+		Assert.Equal(1F, Alignment(Quaternion.Euler(0F, 60F, 0F), map.icon.rotation), 4);
 	}
 
 	[Fact]

@@ -109,7 +109,7 @@ public class RuleTests : SceneTest
 	}
 
 	[Fact]
-	public void BonusLevelOpensWithAnyTaxiLevelReachedAndKeepsItsOwnState()
+	public void BonusLevelOpensWithAllTaxiLevelsReachedAndKeepsItsOwnState()
 	{
 		levelMenuScript1 bonus = Engine.LevelButton("levelTaxiBonus");
 		Engine.Frame();
@@ -118,7 +118,10 @@ public class RuleTests : SceneTest
 		Assert.Equal("You must reach all taxi levels.", bonus.load.text);
 		Engine.Frame(2F);
 		Assert.Equal("", bonus.load.text);
-		PlayerPrefs.SetInt("levelTaxi4", 1);
+		for (int level = 1; level <= 4; level++)
+		{
+			PlayerPrefs.SetInt("levelTaxi" + level, 1);
+		}
 		bonus.Start();
 		Assert.Equal(2, PlayerPrefs.GetInt("levelTaxiBonus"));
 		Assert.Same(bonus.bUnlocked, bonus.renderer.material);

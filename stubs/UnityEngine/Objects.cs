@@ -68,6 +68,11 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = new Quaternion(0F, 0F, 0F, 1F);
 		public Vector3 localEulerAngles;
+		public Vector3 eulerAngles
+		{
+			get { return rotation.eulerAngles; }
+			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
+		}
 		public Vector3 up
 		{
 			get { return new Vector3(0F, 1F, 0F); }

@@ -60,6 +60,32 @@ namespace UnityEngine
 			this.z = z;
 			this.w = w;
 		}
+		/// <summary>
+		/// Turns z degrees around z, then x around x, then y around y.
+		/// </summary>
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			double hx = x * Math.PI / 360, hy = y * Math.PI / 360, hz = z * Math.PI / 360;
+			double sx = Math.Sin(hx), cx = Math.Cos(hx), sy = Math.Sin(hy), cy = Math.Cos(hy), sz = Math.Sin(hz), cz = Math.Cos(hz);
+			return new Quaternion((float)(cy * sx * cz + sy * cx * sz), (float)(sy * cx * cz - cy * sx * sz), (float)(cy * cx * sz - sy * sx * cz), (float)(cy * cx * cz + sy * sx * sz));
+		}
+		/// <summary>
+		/// The angles that Euler turns back into this rotation, each in 0 to 360 degrees.
+		/// </summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				double ex = Math.Asin(Math.Clamp(-2 * (y * z - w * x), -1, 1));
+				double ey = Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y));
+				double ez = Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z));
+				return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
+			}
+		}
+		private static float Degrees(double radians)
+		{
+			return (float)((radians * 180 / Math.PI + 360) % 360);
+		}
 	}
 
 	public struct Color
