@@ -18,13 +18,11 @@ public class AControleScript : MonoBehaviour
 	{
 		if (Input.GetKey("r"))
 		{
-			int resetAngle = 0;
 			Vector3 rotation = car.eulerAngles;
-			rotation.z = resetAngle;
+			rotation.z = 0;
 			car.eulerAngles = rotation;
-			float raisedY = car.position.y + 1;
 			Vector3 position = car.position;
-			position.y = raisedY;
+			position.y = car.position.y + 1;
 			car.position = position;
 		}
 		// The cursor is shown again before loading the menu because the levels hide it when they

@@ -30,7 +30,6 @@ public class CameraSwitchScript : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool trueBool = true;
 		//map toggle
 		if (Input.GetKeyDown(KeyCode.M))
 		{
@@ -47,7 +46,7 @@ public class CameraSwitchScript : MonoBehaviour
 				mapCam.active = true;
 				Debug.Log("Map toggled on");
 			}
-			else if (map == trueBool)
+			else if (map)
 			{
 				//turn off map
 				map = false;
@@ -64,7 +63,7 @@ public class CameraSwitchScript : MonoBehaviour
 		//switch view if map is off
 		if (Input.GetKeyDown(KeyCode.Q))
 		{
-			if (map == trueBool)
+			if (map)
 			{
 				return;
 			}

@@ -51,9 +51,8 @@ public class CarControleScript : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float centerOfMassY = -0.9F;
 		Vector3 centerOfMass = rigidbody.centerOfMass;
-		centerOfMass.y = centerOfMassY;
+		centerOfMass.y = -0.9F;
 		rigidbody.centerOfMass = centerOfMass;
 		SetValues();
 	}
@@ -79,7 +78,6 @@ public class CarControleScript : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool b = true;
 		// Converts rpm to degrees this frame: 60 rpm is 360 degrees per second, or 7.2 degrees at
 		// a 0.02 s frame.
 		wheelFLTrans.Rotate(wheelFL.rpm / 60 * 360 * Time.deltaTime, 0.0F, 0.0F);
@@ -108,7 +106,7 @@ public class CarControleScript : MonoBehaviour
 			{
 				park = true;
 			}
-			else if (park == b)
+			else if (park)
 			{
 				park = false;
 			}
@@ -125,7 +123,7 @@ public class CarControleScript : MonoBehaviour
 				gear.text = "R";
 				gear.color = Color.red;
 			}
-			else if (braked == b)
+			else if (braked)
 			{
 				gear.text = "N";
 				gear.color = Color.white;
@@ -140,14 +138,14 @@ public class CarControleScript : MonoBehaviour
 				gear.text = "D";
 				gear.color = Color.green;
 			}
-			else if (braked == b)
+			else if (braked)
 			{
 				gear.text = "N";
 				gear.color = Color.white;
 			}
 		}
 		else if (kmh == 0){
-			if (park == b)
+			if (park)
 			{
 				gear.text = "P";
 				gear.color = Color.blue;
@@ -336,8 +334,7 @@ public class CarControleScript : MonoBehaviour
 	}
 	public virtual void Main()
 	{
-		bool b = true;
-		if (park == b)
+		if (park)
 		{
 			wheelRL.brakeTorque = decellarationSpeed;
 			wheelRR.brakeTorque = decellarationSpeed;

@@ -19,9 +19,8 @@ public class CarMenuScript : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float centerOfMassY = -0.9F;
 		Vector3 centerOfMass = rigidbody.centerOfMass;
-		centerOfMass.y = centerOfMassY;
+		centerOfMass.y = -0.9F;
 		rigidbody.centerOfMass = centerOfMass;
 		wheelRR.motorTorque = maxTorque * 10;
 		wheelRL.motorTorque = maxTorque * 10;

@@ -29,9 +29,8 @@ public class MApIconScript : MonoBehaviour
     iconRot = icon.eulerAngles;
     iconRot.z = 0;
     icon.eulerAngles = iconRot;
-    float carO = car.position.y + plus;
     iconPos = icon.position;
-    iconPos.y = carO;
+    iconPos.y = car.position.y + plus;
     icon.position = iconPos;
     }
 }

@@ -27,11 +27,10 @@ public class MenuScript : MonoBehaviour
 	/// </summary>
 	void OnMouseUp ()
 	{
-		bool t = true;
-		if (isQuit == t) {
+		if (isQuit) {
 			Application.Quit ();
 		} else {
-			if (level == t) {
+			if (level) {
 				// levelNum is a float, so only the exact values 0 to 4 match. Any other value does
 				// nothing.
 				if (levelNum == 1){

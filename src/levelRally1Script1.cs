@@ -24,7 +24,6 @@ public class levelRally1Script1 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Start()
 	{
-		bool b = true;
 		menu.active = false;
 		int counter = 0;
 		while (counter <= 10)
@@ -36,7 +35,7 @@ public class levelRally1Script1 : MonoBehaviour
 				dTime.text = time + " / " + target + " sekúnd";
 				counter = 0;
 			}
-			else if (done == b)
+			else if (done)
 			{
 				break;
 			}
