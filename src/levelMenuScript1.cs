@@ -157,13 +157,13 @@ public class levelMenuScript1 : MonoBehaviour
 				{
 					load.text = "You must reach all taxi levels.";
 					// The message stays for 2 seconds, which is why this handler is a coroutine.
-					yield return new WaitForSeconds((float)2);
+					yield return new WaitForSeconds(2);
 					load.text = string.Empty;
 				}
 				else{
 				mD.color = Color.red;
 				load.text = "Nemáš dosť peňazí.";
-				yield return new WaitForSeconds((float)2);
+				yield return new WaitForSeconds(2);
 				load.text = string.Empty;
 				mD.color = Color.white;
 				}
