@@ -63,7 +63,7 @@ public class levelRally1Script1 : MonoBehaviour
 				bonus = 0;
 			}
 			Debug.Log(bonus);
-			money = money + 20 + bonus;
+			money = money + @base + bonus;
 			Debug.Log(money);
 			PlayerPrefs.SetInt("money", money);
 			menu.active = true;
