@@ -18,7 +18,7 @@ public class CameraSwitchScript : MonoBehaviour
 	{
 	}
 	/// <summary>
-	/// Only cam0 starts active, which matches the initial view of 0 that SwtichCamera assumes.
+	/// Only cam0 starts active, which matches the initial view of 0 that SwitchCamera assumes.
 	/// </summary>
 	public virtual void Start()
 	{
@@ -71,7 +71,7 @@ public class CameraSwitchScript : MonoBehaviour
 			{
 				if (view == 3) { view = 0; } else { view++; }
 				Debug.Log("Selected view = " + view);
-				SwtichCamera();
+				SwitchCamera();
 			}
 		}
 	}
@@ -79,7 +79,7 @@ public class CameraSwitchScript : MonoBehaviour
 	/// Only the previous view's camera is turned off, so this relies on view advancing by exactly
 	/// one per call and on a single camera being active beforehand.
 	/// </summary>
-	public virtual void SwtichCamera()
+	public virtual void SwitchCamera()
 	{
 		if (view == 0)
 		{
