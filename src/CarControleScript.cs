@@ -131,7 +131,6 @@ public class CarControleScript : MonoBehaviour
 		}
 		else if (!(kmh <= 0))
 		{
-			kmh *= 1;
 			gear.color = Color.green;
 			if (!braked)
 			{
