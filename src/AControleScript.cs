@@ -22,7 +22,7 @@ public class AControleScript : MonoBehaviour
 			rotation.z = 0;
 			car.eulerAngles = rotation;
 			Vector3 position = car.position;
-			position.y = car.position.y + 1;
+			position.y += 1;
 			car.position = position;
 		}
 		// The cursor is shown again before loading the menu because the levels hide it when they
